@@ -1,0 +1,5 @@
+namespace Dataweb.NShape.WFShapesLibrary {
+	public interface IWFShape {
+		string TrackingId {get; set;}
+	}
+}

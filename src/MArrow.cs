@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+
+using Dataweb.NShape.Advanced;
+using Dataweb.NShape.GeneralShapes;
+
+
+namespace Dataweb.NShape.WFShapesLibrary {
+	
+	[Serializable]
+	public class MArrow : RectangularLine, IWFShape {
+
+		private string _TrackingId;
+
+		public string TrackingId {
+			get { return _TrackingId; }
+			set { _TrackingId = value; }
+		}
+
+
+		#region [Protected] Consructors
+
+		protected internal MArrow(ShapeType shapeType, Template template)
+			: base(shapeType, template) {
+			Construct();
+		}
+
+
+		protected internal MArrow(ShapeType shapeType, IStyleSet styleSet)
+			: base(shapeType, styleSet) {
+			Construct();
+		}
+
+		#endregion
+
+
+		#region Overrides of Shape
+
+		protected override void LoadFieldsCore(IRepositoryReader reader, int version) {
+			base.LoadFieldsCore(reader, version);
+			_TrackingId = reader.ReadString();
+		}
+
+
+		protected override void SaveFieldsCore(IRepositoryWriter writer, int version) {
+			base.SaveFieldsCore(writer, version);
+			writer.WriteString(_TrackingId);
+		}
+
+		#endregion
+
+
+		public static IEnumerable<EntityPropertyDefinition> GetPropertyDefinitions(int version) {
+			List<EntityPropertyDefinition> result = new List<EntityPropertyDefinition>();
+			foreach (EntityPropertyDefinition item in LineShapeBase.GetPropertyDefinitions(version)) {
+				result.Add(item);
+			}
+			result.Add(new EntityFieldDefinition("TrackingId", typeof(string)));
+			return result;
+		}
+
+
+		internal static Shape CreateInstance(ShapeType shapeType, Template template) {
+			return new MArrow(shapeType, template);
+		}
+
+
+		internal static Shape CreateInstance(ShapeType shapeType, IStyleSet styleSet) {
+			return new MArrow(shapeType, styleSet);
+		}
+
+
+		public override Shape Clone() {
+			Shape clone = new MArrow(Type, (Template)null);
+			clone.CopyFrom(this);
+			return clone;
+		}
+
+
+		protected override void Construct() {
+			base.Construct();
+			_TrackingId = System.Guid.NewGuid().ToString();
+		}
+	}
+}

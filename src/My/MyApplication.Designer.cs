@@ -1,0 +1,9 @@
+#pragma warning disable 1591
+
+namespace Dataweb.NShape.WFShapesLibrary.My {
+    [
+    global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0"),
+    global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.ApplicationBase {
+    }
+}
