@@ -69,6 +69,14 @@ namespace Dataweb.NShape {
 		public string DefaultCategoryTitle { get; }
 		public bool SupportsTemplates { get; }
 
+		public Shape CreateInstance() {
+			return createShapeDelegate(this, null);
+		}
+
+		public IEnumerable<EntityPropertyDefinition> GetPropertyDefinitions(int version) {
+			return getPropertyDefinitionsDelegate(version);
+		}
+
 		private readonly CreateShapeDelegate createShapeDelegate;
 		private readonly GetPropertyDefinitionsDelegate getPropertyDefinitionsDelegate;
 	}
@@ -94,6 +102,14 @@ namespace Dataweb.NShape {
 		}
 
 		protected virtual void SaveFieldsCore(IRepositoryWriter writer, int version) {
+		}
+
+		public void LoadFields(IRepositoryReader reader, int version) {
+			LoadFieldsCore(reader, version);
+		}
+
+		public void SaveFields(IRepositoryWriter writer, int version) {
+			SaveFieldsCore(writer, version);
 		}
 	}
 }
