@@ -57,17 +57,13 @@ namespace Dataweb.NShape {
 		public ShapeType(string name, string libraryName, string categoryTitle, CreateShapeDelegate createShapeDelegate,
 			GetPropertyDefinitionsDelegate getPropertyDefinitionsDelegate, bool supportsTemplates) {
 			Name = name;
-			LibraryName = libraryName;
 			DefaultCategoryTitle = categoryTitle;
 			this.createShapeDelegate = createShapeDelegate;
 			this.getPropertyDefinitionsDelegate = getPropertyDefinitionsDelegate;
-			SupportsTemplates = supportsTemplates;
 		}
 
 		public string Name { get; }
-		public string LibraryName { get; }
 		public string DefaultCategoryTitle { get; }
-		public bool SupportsTemplates { get; }
 
 		public Shape CreateInstance() {
 			return createShapeDelegate(this, null);
