@@ -27,7 +27,7 @@ namespace Dataweb.NShape.WFShapesLibrary {
 
 
 		protected internal MText(ShapeType shapeType, IStyleSet styleSet)
-			: base(shapeType, (Template)(object) styleSet) {
+			: base(shapeType, styleSet) {
 			Construct();
 		}
 

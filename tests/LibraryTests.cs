@@ -1,10 +1,14 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Dataweb.NShape;
 using Dataweb.NShape.WFShapesLibrary;
 using Xunit;
 
 public class LibraryTests {
+	private class StyleSet : IStyleSet {
+	}
+
 	private static Registrar Load() {
 		Registrar registrar = new Registrar();
 		registrar.LoadLibrary(typeof(IWFShape).Assembly);
@@ -29,6 +33,9 @@ public class LibraryTests {
 			string trackingId = ((IWFShape)shape).TrackingId;
 			Guid.Parse(trackingId);
 			Assert.NotEqual(trackingId, ((IWFShape)type.CreateInstance()).TrackingId);
+			MethodInfo fromStyleSet = shape.GetType().GetMethod("CreateInstance", BindingFlags.Static | BindingFlags.NonPublic,
+				null, new[] { typeof(ShapeType), typeof(IStyleSet) }, null);
+			Assert.IsType(shape.GetType(), fromStyleSet.Invoke(null, new object[] { type, new StyleSet() }));
 		}
 	}
 
